@@ -75,6 +75,7 @@ namespace BepInEx.Configuration
         public ConfigFile(string path)
         {
             _path = path;
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(path)));
             if (!File.Exists(path)) return;
             string section = "";
             foreach (string raw in File.ReadAllLines(path))
@@ -111,7 +112,6 @@ namespace BepInEx.Configuration
 
         internal void Save()
         {
-            Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(_path)));
             var lines = new List<string>();
             foreach (var section in _entries.GroupBy(e => e.Definition.Section))
             {
