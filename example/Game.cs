@@ -53,6 +53,21 @@ namespace Meltemex.Example
             return character;
         }
 
+        /// <summary>
+        /// Loads the creature again as the game does when its zone or world loads: a new object in
+        /// the same place on the same saved state, which keeps its level and health. It starts in the
+        /// next frame.
+        /// </summary>
+        public static Character Reload(Character old)
+        {
+            ZNetView.Loading = old.GetComponent<ZNetView>().GetZDO();
+            var character = Spawn(old.gameObject.name.Replace("(Clone)", ""), Heightmap.FindBiome(old.transform.position), old.m_health);
+            character.SetLevel(old.GetLevel());
+            character.SetMaxHealth(old.GetMaxHealth());
+            character.SetHealth(old.GetHealth());
+            return character;
+        }
+
         /// <summary>The attacker hits the target; returns the damage that the target took.</summary>
         public static float Hit(Character attacker, Character target, float damage)
         {

@@ -44,6 +44,12 @@ namespace Meltemex.Example
                     var spawned = Game.Spawn(w[1], ParseBiome(w[2]), w.Length > 3 ? float.Parse(w[3], CultureInfo.InvariantCulture) : 100f);
                     _creatures.Add(spawned);
                     return () => Describe(spawned);
+                case "reload" when w.Length == 2:
+                    Character old = Creature(w[1]);
+                    if (old == null) return () => "no such creature: " + line;
+                    var reloaded = Game.Reload(old);
+                    _creatures.Add(reloaded);
+                    return () => Describe(reloaded);
                 case "hit" when w.Length == 4:
                     Character attacker = Creature(w[1]), target = Creature(w[2]);
                     if (attacker == null || target == null) return () => "no such creature: " + line;

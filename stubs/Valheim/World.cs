@@ -1,13 +1,19 @@
-// Stand-in for the game's networked object state (ZNetView, ZDO) and its terrain tiles
-// (Heightmap), which tell the biome at a point.
+// Stand-in for the game's networked object state (ZNetView, ZDO), which outlives an object when
+// its zone or world loads again, and its terrain tiles (Heightmap), which tell the biome at a point.
 using System.Collections.Generic;
 using UnityEngine;
 
 public class ZNetView : MonoBehaviour
 {
+    /// <summary>
+    /// The saved state that the next view to wake takes over, as when a zone or world loads again;
+    /// null gives a new object its own.
+    /// </summary>
+    public static ZDO Loading;
+
     private ZDO _zdo;
 
-    private void Awake() { _zdo = new ZDO(); }
+    private void Awake() { _zdo = Loading ?? new ZDO(); Loading = null; }
 
     public bool IsValid() { return _zdo != null; }
     public ZDO GetZDO() { return _zdo; }
@@ -16,6 +22,7 @@ public class ZNetView : MonoBehaviour
 public class ZDO
 {
     private readonly Dictionary<string, bool> _bools = new Dictionary<string, bool>();
+    private readonly Dictionary<string, float> _floats = new Dictionary<string, float>();
 
     public bool GetBool(string name, bool defaultValue = false)
     {
@@ -24,6 +31,14 @@ public class ZDO
     }
 
     public void Set(string name, bool value) { _bools[name] = value; }
+
+    public float GetFloat(string name, float defaultValue = 0f)
+    {
+        float value;
+        return _floats.TryGetValue(name, out value) ? value : defaultValue;
+    }
+
+    public void Set(string name, float value) { _floats[name] = value; }
 }
 
 public class Heightmap : MonoBehaviour
