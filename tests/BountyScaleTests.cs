@@ -49,6 +49,12 @@ namespace Meltemex.Tests
             var player = Host.Started("Player", Heightmap.Biome.BlackForest);
             Assert.Equal(20f, Game.Hit(troll, player, 10f));
             Assert.Equal(10f, Game.Hit(neck, player, 10f));
+
+            // Loaded again with its zone: a new object on the same ZDO, scaled once, still hits harder.
+            var reloaded = Game.Reload(troll);
+            MonoBehaviour.RunFrame();
+            Assert.Equal(100f * 1.5f, reloaded.GetMaxHealth());
+            Assert.Equal(20f, Game.Hit(reloaded, player, 10f));
         }
 
         [Fact]

@@ -6,6 +6,7 @@ namespace Meltemex.BountyScale;
 internal static class ScaleApply
 {
     private const string Flag = "meltemex.bountyscale";
+    private const string DamageKey = Flag + ".damageMul";
 
     public static void TryApply(Character character)
     {
@@ -16,7 +17,14 @@ internal static class ScaleApply
         ZDO z = nview.GetZDO();
         if (z == null) return;
         // The flag lives on the ZDO, so a creature is scaled once even if Start runs again for it.
-        if (z.GetBool(Flag, false)) return;
+        // A new instance on the same ZDO (its zone or world loaded again) only gets back the damage
+        // multiplier, which is kept on the ZDO too.
+        if (z.GetBool(Flag, false))
+        {
+            float saved = z.GetFloat(DamageKey, 1f);
+            if (Math.Abs(saved - 1f) > 0.01f) Plugin.DamageMulById[character.GetInstanceID()] = saved;
+            return;
+        }
 
         // Spawned objects carry a "(Clone)" suffix, which is stripped to compare with rule
         // prefabs.
@@ -48,7 +56,7 @@ internal static class ScaleApply
         }
 
         float dm = match.damageMul > 0.01f ? match.damageMul : 1f;
-        if (Math.Abs(dm - 1f) > 0.01f) Plugin.DamageMulById[character.GetInstanceID()] = dm;
+        if (Math.Abs(dm - 1f) > 0.01f) { Plugin.DamageMulById[character.GetInstanceID()] = dm; z.Set(DamageKey, dm); }
 
         z.Set(Flag, true);
         Plugin.Log?.LogInfo($"scale {match.id??prefab} {prefab}@{biome} lvl={character.GetLevel()} hp×{hp} dmg×{dm}");
