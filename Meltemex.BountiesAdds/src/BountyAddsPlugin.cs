@@ -982,7 +982,7 @@ namespace Meltemex.BountiesAdds
             Type listType = field != null ? field.FieldType : prop != null ? prop.PropertyType : null;
             // Takes the first generic argument, which is the element type for List<T>.
             if (listType != null && listType.IsGenericType) return listType.GetGenericArguments()[0];
-            return FindTypeContains("BountyTargetAddConfig");
+            return FindTypeByName("BountyTargetAddConfig");
         }
 
         /// <summary>
@@ -1189,10 +1189,10 @@ namespace Meltemex.BountiesAdds
         }
 
         /// <summary>
-        /// The simple type name must equal part exactly. The first hit in assembly load order wins.
+        /// The simple type name must equal name exactly. The first hit in assembly load order wins.
         /// Assemblies whose types cannot load are skipped.
         /// </summary>
-        static Type FindTypeContains(string part)
+        static Type FindTypeByName(string name)
         {
             Assembly[] assemblies = AppDomain.CurrentDomain.GetAssemblies();
             for (int a = 0; a < assemblies.Length; a++)
@@ -1202,7 +1202,7 @@ namespace Meltemex.BountiesAdds
                 catch { continue; }
                 for (int t = 0; t < types.Length; t++)
                 {
-                    if (types[t] != null && types[t].Name == part) return types[t];
+                    if (types[t] != null && types[t].Name == name) return types[t];
                 }
             }
             return null;
