@@ -926,8 +926,7 @@ namespace Meltemex.BountiesAdds
 
                 // The element type is known only at runtime, so List<addType> is built by
                 // reflection. A typed Adds member would not accept a list of plain objects.
-                object addsList = Activator.CreateInstance(typeof(List<>).MakeGenericType(addType));
-                IList adds = (IList)addsList;
+                IList adds = (IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(addType));
                 for (int j = 0; j < match.Adds.Count; j++)
                 {
                     object add = Activator.CreateInstance(addType);
@@ -941,7 +940,7 @@ namespace Meltemex.BountiesAdds
                 }
                 // If the Adds member cannot hold this list type, SetMember swallows the exception
                 // and the entry keeps its previous value.
-                SetMember(entry, "Adds", addsList);
+                SetMember(entry, "Adds", adds);
                 appliedCount++;
             }
 

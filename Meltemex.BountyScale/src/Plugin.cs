@@ -28,8 +28,7 @@ public class Plugin : BaseUnityPlugin
         ScalePath = ResolveScalePath();
         LoadRules();
 
-        var harmony = new Harmony(PluginGuid);
-        harmony.PatchAll();
+        new Harmony(PluginGuid).PatchAll();
         Log.LogInfo($"BountyScale {PluginVersion} rules={Rules.Count} file={ScalePath}");
     }
 
